@@ -24,6 +24,11 @@ namespace AddUpdateScript
 
         private static void Main(string[] args)
         {
+            if(args.Length > 0)
+            {
+                CONNECTION_STRING = args[0];
+            }
+
             try
             {
                 LogProvider.SetConsoleAppender("WARN");

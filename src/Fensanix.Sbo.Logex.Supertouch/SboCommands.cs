@@ -1,0 +1,6 @@
+namespace Fensanix.Sbo.Logex.Supertouch
+{
+    public class SboCommands
+    {
+    }
+}
